@@ -1,0 +1,10 @@
+using UnityEngine;
+public class LevelSelection : MonoBehaviour
+{
+    public GameObject[] locks;
+    public static LevelSelection _instance;
+    void Awake()
+    {
+        _instance = this;
+    }
+}
